@@ -326,11 +326,15 @@ public class FrmRESearchMain : Form
 
         FolderBrowserDialog fbd = new()
         {
+#if !NETFRAMEWORK
           AutoUpgradeEnabled = true,
+#endif
           Description = "Select the root folder for your search",
           RootFolder = Environment.SpecialFolder.UserProfile,
           ShowNewFolderButton = false,
+#if !NETFRAMEWORK
           UseDescriptionForTitle = true
+#endif
         };
         DialogResult drFbd = fbd.ShowDialog(ActiveForm);
         if (drFbd is DialogResult.OK)
@@ -1491,8 +1495,8 @@ public class FrmRESearchMain : Form
                 // Get the object path & name that was selected.
                 int intSelRow = dataGridView1.SelectedCells[0].RowIndex;
                 ClsRESearchMain.strSelModuleName = dataGridView1.Rows[intSelRow].Cells[1].Value.ToString().Trim();
-                string strSelModulePath = ClsRESearchMain.strSelModuleName.Substring(0, ClsRESearchMain.strSelModuleName.LastIndexOf(@"\"));
-                string strSelModuleSubPath = ClsRESearchMain.strSelModuleName[(ClsRESearchMain.strSelModuleName.LastIndexOf(@"\")+1)..];
+                string strSelModulePath = ClsRESearchMain.strSelModuleName.Substring(0, ClsRESearchMain.strSelModuleName.LastIndexOf(Path.DirectorySeparatorChar));
+                string strSelModuleSubPath = ClsRESearchMain.strSelModuleName[(ClsRESearchMain.strSelModuleName.LastIndexOf(Path.DirectorySeparatorChar)+1)..];
                 try
                 {
                   if (strSelModulePath.Length > 0)

@@ -1,0 +1,15 @@
+namespace RESearch;
+using System;
+using System.Windows.Forms;
+
+static class Program
+{
+  [STAThread]
+  static void Main()
+  {
+    Application.EnableVisualStyles();
+    Application.SetCompatibleTextRenderingDefault(false);
+    Application.Run(new FrmRESearchMain());
+
+  }// End of 'Main' method
+}// End of 'Program' class
