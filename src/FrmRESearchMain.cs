@@ -28,6 +28,8 @@ public class FrmRESearchMain : Form
 
   private protected StreamWriter swSaveToCSVLogfile;
 
+  private protected Thread? thLoad;
+
   public FrmRESearchMain()
   {
     #pragma warning disable CS8622
@@ -42,7 +44,7 @@ public class FrmRESearchMain : Form
     try
     {
       // Create a thread for the 'Worker' to run within.
-      Thread thLoad = new(() => { FunctionOnLoad(); })
+      thLoad = new(() => { FunctionOnLoad(); })
       {
         Priority = ThreadPriority.Normal
       };
@@ -206,6 +208,8 @@ public class FrmRESearchMain : Form
   {
     try
     {
+      // Wait for 'FunctionOnLoad' to settle the 'EULA' before the 'Status' is set.
+      thLoad?.Join();
       using (WindowsIdentity identity = WindowsIdentity.GetCurrent())
       {
         WindowsPrincipal principal = new(identity);

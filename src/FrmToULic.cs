@@ -16,7 +16,6 @@ public class FrmToULic : Form
   {
     // The 'EULA' was accepted.
     ClsRESearchMain.blToUAccepted = true;
-    ClsRESearchMain.blUIIsReady = true;
     Close();
 
   }// End of Form 'button1_Click' method
