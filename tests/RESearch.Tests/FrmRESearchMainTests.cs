@@ -172,7 +172,7 @@ public class FrmRESearchMainTests
     Ctl<Button>(frm, "button2").PerformClick();
     Pump(() => tAbout.IsCompleted);
     Assert.Contains("About RESearch|Recently Created or Modified Executables Search|", tAbout.Result);
-    Assert.Contains(Application.ProductVersion, tAbout.Result);
+    Assert.Contains("|Version " + FileVersionInfo.GetVersionInfo(typeof(FrmAbout).Assembly.Location).ProductVersion + "|", tAbout.Result);
     Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is FrmAbout);
   });
 
