@@ -53,7 +53,7 @@ internal static class ClsUi
     Stopwatch sw = Stopwatch.StartNew();
     while (until() is false)
     {
-      Assert.True(sw.Elapsed.TotalSeconds < 60, "Timed out waiting for the window: " + string.Join("; ", Application.OpenForms.Cast<Form>().Select(f => f.Text + " " + (f.Controls.Find("label1", true).FirstOrDefault()?.Text))) + " ready " + ClsRESearchMain.blUIIsReady);
+      Assert.True(sw.Elapsed.TotalSeconds < 60, "Timed out waiting for the window.");
       Application.DoEvents();
       Thread.Sleep(10);
     }
@@ -87,7 +87,15 @@ internal static class ClsUi
     Stopwatch sw = Stopwatch.StartNew();
     while (sw.Elapsed.TotalSeconds < 60)
     {
-      Form? frm = Application.OpenForms.Cast<Form>().ToArray().FirstOrDefault(f => f.Visible && match(f));
+      Form? frm = null;
+      try
+      {
+        frm = Application.OpenForms.Cast<Form>().ToArray().FirstOrDefault(f => f.Visible && match(f));
+      }
+      catch (Exception)
+      {
+        // The windows changed while they were read: read them again.
+      }
       if (frm != null)
       {
         Thread.Sleep(100);
@@ -127,7 +135,9 @@ internal static class ClsUi
     }
     FrmRESearchMain frm = new();
     frm.Show();
-    Pump(() => IsReady(frm));
+    // Setting the date pickers at start runs their own handlers: let those end too.
+    Stopwatch sw = Stopwatch.StartNew();
+    Pump(() => IsReady(frm) && sw.ElapsedMilliseconds > 500);
     return frm;
   }
 
