@@ -5,7 +5,7 @@ using System.Resources;
 // The strongly typed access to the images held in Resources.resx.
 internal class Resources
 {
-  private static ResourceManager? resourceMan;
+  private static ResourceManager resourceMan;
 
   internal static ResourceManager ResourceManager => resourceMan ??= new ResourceManager("RESearch.Properties.Resources", typeof(Resources).Assembly);
 

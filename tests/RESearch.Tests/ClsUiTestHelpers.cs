@@ -81,8 +81,8 @@ internal static class ClsUi
     lbl.TextChanged -= eh;
   }
 
-  // Waits, on another thread, for the open window that matches, and answers it on that window's own thread.
-  internal static Task<string> Answer(Func<Form, bool> match, Func<Form, string> answer) => Task.Run(() =>
+  // Waits, on a thread of its own (the program's tasks keep the pool), for the open window that matches, and answers it on that window's own thread.
+  internal static Task<string> Answer(Func<Form, bool> match, Func<Form, string> answer) => Task.Factory.StartNew(() =>
   {
     Stopwatch sw = Stopwatch.StartNew();
     while (sw.Elapsed.TotalSeconds < 60)
@@ -104,7 +104,7 @@ internal static class ClsUi
       Thread.Sleep(20);
     }
     throw new TimeoutException("No window appeared.");
-  });
+  }, TaskCreationOptions.LongRunning);
 
   // Reads and closes the next message box.
   internal static Task<string> MessageBoxText() => Answer(f => f.GetType().Name == "MessageBoxForm", f =>

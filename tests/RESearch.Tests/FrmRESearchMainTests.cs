@@ -49,8 +49,9 @@ public class FrmRESearchMainTests
     _ = Answer(f => f is FrmToULic, f => { Press(f, "I decline"); return string.Empty; });
     Task<string> tWarning = MessageBoxText();
     FrmRESearchMain frm = new();
+    Label lblStatus = Ctl<Label>(frm, "label1");
     frm.Show();
-    Pump(() => tWarning.IsCompleted && frm.IsDisposed);
+    Pump(() => tWarning.IsCompleted && frm.IsDisposed && lblStatus.Text == "Status: Not ready");
     Assert.Equal("You must read and agree to the" + Environment.NewLine + "'End-user Terms of Use and Licensing Agreement (EULA)'" + Environment.NewLine + "before using this application.", tWarning.Result);
     Assert.False(ClsRESearchMain.blToUAccepted);
     Assert.Null(ToUValue());
