@@ -8,7 +8,6 @@ static class Program
   static void Main()
   {
     Application.EnableVisualStyles();
-    Application.SetCompatibleTextRenderingDefault(false);
     Application.Run(new FrmRESearchMain());
 
   }// End of 'Main' method
