@@ -43,8 +43,9 @@ public class FrmRESearchMain : Form
   {
     try
     {
-      // Create a thread for the 'Worker' to run within.
-      thLoad = new(() => { FunctionOnLoad(); })
+      // Create a thread for the 'Worker' to wait within, while the window's own thread runs it
+      // (posted, as Mono runs an 'Invoke' in place while the window loads).
+      thLoad = new(() => { EndInvoke(BeginInvoke(new MethodInvoker(FunctionOnLoad))); })
       {
         Priority = ThreadPriority.Normal
       };
@@ -210,68 +211,75 @@ public class FrmRESearchMain : Form
     {
       // Wait for 'FunctionOnLoad' to settle the 'EULA' before the 'Status' is set.
       thLoad?.Join();
-      using (WindowsIdentity identity = WindowsIdentity.GetCurrent())
+      // The window is set up on its own thread, unless the declined 'EULA' has closed it.
+      if (ClsRESearchMain.blToUAccepted is true)
       {
-        WindowsPrincipal principal = new(identity);
-        if (principal.IsInRole(WindowsBuiltInRole.Administrator) is false)
+        Invoke(new MethodInvoker(delegate
         {
-          label5.Text = "Unprivileged";
-        }
-        else
-        {
-          label5.Text = "Administrator";
-        }
-        try
-        {
-          identity.Dispose();
-        }
-        catch
-        {
-          // Best effort
-        }
-      }// End of using statement
-      try
-      {
-        // Release
-        ClsRESearchMain.blUIIsReady = true;
+          using (WindowsIdentity identity = WindowsIdentity.GetCurrent())
+          {
+            WindowsPrincipal principal = new(identity);
+            if (principal.IsInRole(WindowsBuiltInRole.Administrator) is false)
+            {
+              label5.Text = "Unprivileged";
+            }
+            else
+            {
+              label5.Text = "Administrator";
+            }
+            try
+            {
+              identity.Dispose();
+            }
+            catch
+            {
+              // Best effort
+            }
+          }// End of using statement
+          try
+          {
+            // Release
+            ClsRESearchMain.blUIIsReady = true;
 
-        DateTime dtm90daysago = DateTime.Now.AddDays(-180);
-        dateTimePicker1.MinDate = dtm90daysago;
-        dateTimePicker1.MaxDate = DateTime.Today;
-        dateTimePicker1.Value = DateTime.Today;
-        dateTimePicker2.MinDate = dtm90daysago;
-        dateTimePicker2.MaxDate = DateTime.Today;
-        dateTimePicker2.Value = DateTime.Today;
-        ClsRESearchMain.dtmStartingDate = dateTimePicker1.Value;
-        ClsRESearchMain.dtmEndingDate = dateTimePicker2.Value;
-      }
-      catch (Exception ex)
-      {
-        _ = MessageBox.Show(ActiveForm, "Err: MN0x02 " + ex.Message.Trim(), "RESearch", MessageBoxButtons.OK, MessageBoxIcon.Error);
-        Environment.ExitCode = 4;
-        Application.Exit();
-      }
-      try
-      {
-        dataGridView1.Columns[0].ValueType = typeof(string);
-        dataGridView1.Columns[1].ValueType = typeof(string);
-        dataGridView1.Columns[2].ValueType = typeof(string);
-        dataGridView1.Columns[3].ValueType = typeof(string);
-        dataGridView1.Columns[4].ValueType = typeof(string);
-        dataGridView1.Columns[5].ValueType = typeof(uint);
-        dataGridView1.Columns[6].ValueType = typeof(string);
-      }
-      catch (Exception)
-      {
-      }
-      if (ClsRESearchMain.blToUAccepted is true && ClsRESearchMain.blUIIsReady is true)
-      {
-        label1.Text = "Status: Ready";
-      }
-      else
-      {
-        ClsRESearchMain.blUIIsReady = false;
-        label1.Text = "Status: Not ready";
+            DateTime dtm90daysago = DateTime.Now.AddDays(-180);
+            dateTimePicker1.MinDate = dtm90daysago;
+            dateTimePicker1.MaxDate = DateTime.Today;
+            dateTimePicker1.Value = DateTime.Today;
+            dateTimePicker2.MinDate = dtm90daysago;
+            dateTimePicker2.MaxDate = DateTime.Today;
+            dateTimePicker2.Value = DateTime.Today;
+            ClsRESearchMain.dtmStartingDate = dateTimePicker1.Value;
+            ClsRESearchMain.dtmEndingDate = dateTimePicker2.Value;
+          }
+          catch (Exception ex)
+          {
+            _ = MessageBox.Show(ActiveForm, "Err: MN0x02 " + ex.Message.Trim(), "RESearch", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            Environment.ExitCode = 4;
+            Application.Exit();
+          }
+          try
+          {
+            dataGridView1.Columns[0].ValueType = typeof(string);
+            dataGridView1.Columns[1].ValueType = typeof(string);
+            dataGridView1.Columns[2].ValueType = typeof(string);
+            dataGridView1.Columns[3].ValueType = typeof(string);
+            dataGridView1.Columns[4].ValueType = typeof(string);
+            dataGridView1.Columns[5].ValueType = typeof(uint);
+            dataGridView1.Columns[6].ValueType = typeof(string);
+          }
+          catch (Exception)
+          {
+          }
+          if (ClsRESearchMain.blToUAccepted is true && ClsRESearchMain.blUIIsReady is true)
+          {
+            label1.Text = "Status: Ready";
+          }
+          else
+          {
+            ClsRESearchMain.blUIIsReady = false;
+            label1.Text = "Status: Not ready";
+          }
+        }));
       }
     }
     catch (Exception)
@@ -296,7 +304,7 @@ public class FrmRESearchMain : Form
         {
           ctsRootFldrForSearch = new();
           ctRootFldrForSearch = ctsRootFldrForSearch.Token;
-          await Task.Run(() => { SelRootFldrForSearch(); }, ctRootFldrForSearch);
+          await Task.Run(() => { Invoke(new MethodInvoker(SelRootFldrForSearch)); }, ctRootFldrForSearch);
           ClsRESearchMain.blUIIsReady = true;
           button1.Enabled = true;
           label1.Text = "Status: Ready";
@@ -391,7 +399,7 @@ public class FrmRESearchMain : Form
         {
           ctsSelFileTimeFilt = new();
           ctSelFileTimeFilt = ctsSelFileTimeFilt.Token;
-          await Task.Run(() => { SelFileTimeFilt(); }, ctSelFileTimeFilt);
+          await Task.Run(() => { Invoke(new MethodInvoker(SelFileTimeFilt)); }, ctSelFileTimeFilt);
           ClsRESearchMain.blUIIsReady = true;
           comboBox1.Enabled = true;
           label1.Text = "Status: Ready";
@@ -454,7 +462,7 @@ public class FrmRESearchMain : Form
         {
           ctsSetDate0 = new();
           ctSetDate0 = ctsSetDate0.Token;
-          await Task.Run(() => { SetDate0(); }, ctSetDate0);
+          await Task.Run(() => { Invoke(new MethodInvoker(SetDate0)); }, ctSetDate0);
           ClsRESearchMain.blUIIsReady = true;
           dateTimePicker1.Enabled = true;
           label1.Text = "Status: Ready";
@@ -509,7 +517,7 @@ public class FrmRESearchMain : Form
         {
           ctsSetDate1 = new();
           ctSetDate1 = ctsSetDate1.Token;
-          await Task.Run(() => { SetDate1(); }, ctSetDate1);
+          await Task.Run(() => { Invoke(new MethodInvoker(SetDate1)); }, ctSetDate1);
           ClsRESearchMain.blUIIsReady = true;
           dateTimePicker2.Enabled = true;
           label1.Text = "Status: Ready";
@@ -611,11 +619,14 @@ public class FrmRESearchMain : Form
     ClsRESearchMain.blUIIsReady = false;
     try
     {
-      button3.Enabled = false;
-      button4.Enabled = true;
-      textBox3.Clear();
-      textBox3.BackColor = Color.WhiteSmoke;
-      label1.Text = "Status: Working";
+      Invoke(new MethodInvoker(delegate
+      {
+        button3.Enabled = false;
+        button4.Enabled = true;
+        textBox3.Clear();
+        textBox3.BackColor = Color.WhiteSmoke;
+        label1.Text = "Status: Working";
+      }));
     }
     catch (Exception)
     {
@@ -627,13 +638,13 @@ public class FrmRESearchMain : Form
     {
       if (ClsRESearchMain.strRootFolderForSearch == null)
       {
-        _ = MessageBox.Show(ActiveForm, "A root folder for the search was not supplied.", "RESearch", MessageBoxButtons.OK, MessageBoxIcon.Error);
+        Invoke(new MethodInvoker(delegate { _ = MessageBox.Show(ActiveForm, "A root folder for the search was not supplied.", "RESearch", MessageBoxButtons.OK, MessageBoxIcon.Error); }));
         return;
       }
     }
     catch (Exception)
     {
-      _ = MessageBox.Show(ActiveForm, "An error was encountered identifying the root folder for the search.", "RESearch", MessageBoxButtons.OK, MessageBoxIcon.Error);
+      Invoke(new MethodInvoker(delegate { _ = MessageBox.Show(ActiveForm, "An error was encountered identifying the root folder for the search.", "RESearch", MessageBoxButtons.OK, MessageBoxIcon.Error); }));
       return;
     }
 
@@ -641,13 +652,13 @@ public class FrmRESearchMain : Form
     {
       if (ClsRESearchMain.strFilTimFilt == string.Empty)
       {
-        _ = MessageBox.Show(ActiveForm, "A file time filter must be selected.", "RESearch", MessageBoxButtons.OK, MessageBoxIcon.Error);
+        Invoke(new MethodInvoker(delegate { _ = MessageBox.Show(ActiveForm, "A file time filter must be selected.", "RESearch", MessageBoxButtons.OK, MessageBoxIcon.Error); }));
         return;
       }
     }
     catch (Exception)
     {
-      _ = MessageBox.Show(ActiveForm, "An error was encountered identifying the file time filter.", "RESearch", MessageBoxButtons.OK, MessageBoxIcon.Error);
+      Invoke(new MethodInvoker(delegate { _ = MessageBox.Show(ActiveForm, "An error was encountered identifying the file time filter.", "RESearch", MessageBoxButtons.OK, MessageBoxIcon.Error); }));
       return;
     }
 
@@ -655,7 +666,7 @@ public class FrmRESearchMain : Form
     {
       if (ClsRESearchMain.dtmStartingDate.HasValue is false || ClsRESearchMain.dtmEndingDate.HasValue is false)
       {
-        _ = MessageBox.Show(ActiveForm, "An error was encountered setting the file time filter's 'start' and 'end' date span.", "RESearch", MessageBoxButtons.OK, MessageBoxIcon.Error);
+        Invoke(new MethodInvoker(delegate { _ = MessageBox.Show(ActiveForm, "An error was encountered setting the file time filter's 'start' and 'end' date span.", "RESearch", MessageBoxButtons.OK, MessageBoxIcon.Error); }));
         return;
       }
       else
@@ -664,14 +675,14 @@ public class FrmRESearchMain : Form
         TimeSpan tsDateTimeDif = dtmEndingDt.Subtract(Convert.ToDateTime(ClsRESearchMain.dtmStartingDate));
         if (tsDateTimeDif.TotalHours < 0)
         {
-          _ = MessageBox.Show(ActiveForm, "The 'start' date selected can not be later than the 'end' date selected.", "RESearch", MessageBoxButtons.OK, MessageBoxIcon.Error);
+          Invoke(new MethodInvoker(delegate { _ = MessageBox.Show(ActiveForm, "The 'start' date selected can not be later than the 'end' date selected.", "RESearch", MessageBoxButtons.OK, MessageBoxIcon.Error); }));
           return;
         }
       }
     }
     catch (Exception)
     {
-      _ = MessageBox.Show(ActiveForm, "An error was encountered setting the file time filter's 'start' and 'end' date span.", "RESearch", MessageBoxButtons.OK, MessageBoxIcon.Error);
+      Invoke(new MethodInvoker(delegate { _ = MessageBox.Show(ActiveForm, "An error was encountered setting the file time filter's 'start' and 'end' date span.", "RESearch", MessageBoxButtons.OK, MessageBoxIcon.Error); }));
       return;
     }
 
@@ -679,7 +690,7 @@ public class FrmRESearchMain : Form
     {
       try
       {
-        dataGridView1.Rows.Clear();
+        Invoke(new MethodInvoker(delegate { dataGridView1.Rows.Clear(); }));
       }
       catch (Exception)
       {
@@ -690,7 +701,7 @@ public class FrmRESearchMain : Form
           ClsRESearchMain.blSearchForIntFilesInptValid = true;
           if (ctSearchForIntFils.IsCancellationRequested is false)
           {
-            textBox2.Text = "Searching folder → " + ClsRESearchMain.strRootFolderForSearch;
+            Invoke(new MethodInvoker(delegate { textBox2.Text = "Searching folder → " + ClsRESearchMain.strRootFolderForSearch; }));
             try// to get the 'System' filesystem files
             {
               string[] strSystmFiles = Directory.GetFiles(ClsRESearchMain.strRootFolderForSearch, "*.*", SearchOption.TopDirectoryOnly);
@@ -930,7 +941,7 @@ public class FrmRESearchMain : Form
           ClsRESearchMain.blSearchForIntFilesInptValid = true;
           if (ctSearchForIntFils.IsCancellationRequested is false)
           {
-            textBox2.Text = "Searching folder → " + ClsRESearchMain.strRootFolderForSearch;
+            Invoke(new MethodInvoker(delegate { textBox2.Text = "Searching folder → " + ClsRESearchMain.strRootFolderForSearch; }));
             //
             // Allocate space for the 'Stack' collection.
             Stack<string> SearchDetails;
@@ -959,7 +970,7 @@ public class FrmRESearchMain : Form
                     string[] poppedFiles;
                     try
                     {
-                      textBox2.Text = "Searching folder → " + poppedString;
+                      Invoke(new MethodInvoker(delegate { textBox2.Text = "Searching folder → " + poppedString; }));
                       //
                       // Get list of popped subfolders.
                       poppedFiles = Directory.GetDirectories(poppedString);
@@ -1257,7 +1268,7 @@ public class FrmRESearchMain : Form
     }
     catch (Exception ex)
     {
-      _ = MessageBox.Show(ActiveForm, ex.Message.Trim(), "RESearch", MessageBoxButtons.OK, MessageBoxIcon.Error);
+      Invoke(new MethodInvoker(delegate { _ = MessageBox.Show(ActiveForm, ex.Message.Trim(), "RESearch", MessageBoxButtons.OK, MessageBoxIcon.Error); }));
     }
 
   }// End of Form 'SearchForIntFiles' method
@@ -1277,7 +1288,7 @@ public class FrmRESearchMain : Form
           {
             //
             // Create a thread for the 'Thread' to run within.
-            Thread thStop = new(() => { CancelingSearch(); })
+            Thread thStop = new(() => { Invoke(new MethodInvoker(CancelingSearch)); })
             {
               Priority = ThreadPriority.Normal
             };
@@ -1347,7 +1358,7 @@ public class FrmRESearchMain : Form
           {
             //
             // Create a thread for the 'Thread' to run within.
-            Thread thExpCSV = new(() => { ExportAllOutputToCSV(); })
+            Thread thExpCSV = new(() => { Invoke(new MethodInvoker(ExportAllOutputToCSV)); })
             {
               Priority = ThreadPriority.Normal
             };
@@ -1572,7 +1583,7 @@ public class FrmRESearchMain : Form
         {
         //
         // Create a thread for the 'Thread' to run within.
-        Thread thGetOwner = new(() => { GetAndRetFileOwner(); })
+        Thread thGetOwner = new(() => { Invoke(new MethodInvoker(GetAndRetFileOwner)); })
           {
             Priority = ThreadPriority.Normal
           };
@@ -1667,7 +1678,7 @@ public class FrmRESearchMain : Form
         {
         //
         // Create a thread for the 'Thread' to run within.
-        Thread thRestOwnrTxtBox = new(() => { ResetOwnerTextBox(); })
+        Thread thRestOwnrTxtBox = new(() => { Invoke(new MethodInvoker(ResetOwnerTextBox)); })
           {
             Priority = ThreadPriority.Normal
           };

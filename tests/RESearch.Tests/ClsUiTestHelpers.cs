@@ -28,6 +28,8 @@ internal static class ClsUi
   private static BlockingCollection<(Action, TaskCompletionSource<bool>)> UiThread()
   {
     BlockingCollection<(Action, TaskCompletionSource<bool>)> bc = new();
+    // As .NET Framework does under the debugger: a control touched from another thread throws.
+    Control.CheckForIllegalCrossThreadCalls = true;
     Thread th = new(() =>
     {
       foreach ((Action body, TaskCompletionSource<bool> tcs) in bc.GetConsumingEnumerable())
@@ -141,11 +143,11 @@ internal static class ClsUi
     return frm;
   }
 
-  internal static string Search(Form frm, string? strFolder, bool blSub = false, Action? whileRunning = null)
+  internal static string Search(Form frm, string? strFolder, bool blSub = false)
   {
     ClsRESearchMain.strRootFolderForSearch = strFolder;
     Ctl<CheckBox>(frm, "checkBox1").Checked = blSub;
-    return Message(frm, () => { Ctl<Button>(frm, "button3").PerformClick(); whileRunning?.Invoke(); });
+    return Message(frm, () => Ctl<Button>(frm, "button3").PerformClick());
   }
 
   internal static void Filter(Form frm, int intIndex) => Act(frm, () => Ctl<ComboBox>(frm, "comboBox1").SelectedIndex = intIndex);

@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -49,9 +50,8 @@ public class FrmRESearchMainTests
     _ = Answer(f => f is FrmToULic, f => { Press(f, "I decline"); return string.Empty; });
     Task<string> tWarning = MessageBoxText();
     FrmRESearchMain frm = new();
-    Label lblStatus = Ctl<Label>(frm, "label1");
     frm.Show();
-    Pump(() => tWarning.IsCompleted && frm.IsDisposed && lblStatus.Text == "Status: Not ready");
+    Pump(() => tWarning.IsCompleted && frm.IsDisposed);
     Assert.Equal("You must read and agree to the" + Environment.NewLine + "'End-user Terms of Use and Licensing Agreement (EULA)'" + Environment.NewLine + "before using this application.", tWarning.Result);
     Assert.False(ClsRESearchMain.blToUAccepted);
     Assert.Null(ToUValue());
@@ -68,9 +68,10 @@ public class FrmRESearchMainTests
         TreeView tv = All(f).OfType<TreeView>().First();
         tv.SelectedNode = tv.Nodes[0];
         Press(f, strButton);
-        return string.Empty;
+        return Thread.CurrentThread.GetApartmentState().ToString();
       });
       Act(frm, () => Ctl<Button>(frm, "button1").PerformClick(), true, () => tDialog.IsCompleted);
+      Assert.Equal("STA", tDialog.Result);
       Assert.Equal(strButton == "OK" ? Environment.GetFolderPath(Environment.SpecialFolder.UserProfile) : string.Empty, Ctl<TextBox>(frm, "textBox1").Text);
       Assert.Equal(strButton == "OK" ? Ctl<TextBox>(frm, "textBox1").Text : null, ClsRESearchMain.strRootFolderForSearch);
     }
@@ -150,11 +151,10 @@ public class FrmRESearchMainTests
     Filter(frm, 1);
     bool blCanceling = false;
     Ctl<Label>(frm, "label1").TextChanged += (s, e) => blCanceling |= Ctl<Label>(frm, "label1").Text == "Status: Canceling";
-    string strMessage = Search(frm, strDir, false, () =>
-    {
-      Pump(() => Ctl<Button>(frm, "button4").Enabled);
-      Ctl<Button>(frm, "button4").PerformClick();
-    });
+    // Stop as soon as the running search enables the button, on the window's thread.
+    Button btnStop = Ctl<Button>(frm, "button4");
+    btnStop.EnabledChanged += (s, e) => { if (btnStop.Enabled) btnStop.PerformClick(); };
+    string strMessage = Search(frm, strDir);
     Assert.True(blCanceling);
     Assert.Equal("The search was stopped with (" + Grid(frm).Rows.Count + ") files found matching the search filter.", strMessage);
     Assert.True(Grid(frm).Rows.Count < 100);
@@ -188,13 +188,14 @@ public class FrmRESearchMainTests
     Filter(frm, 1);
     Search(frm, strDir);
     string strCSV = Path.Combine(NewDir(), "results.csv");
-    _ = Answer(f => f.Text == "Save all search results to a .csv file", f =>
+    Task<string> tDialog = Answer(f => f.Text == "Save all search results to a .csv file", f =>
     {
       All(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = strCSV;
       Press(f, "Save");
-      return string.Empty;
+      return Thread.CurrentThread.GetApartmentState().ToString();
     });
     Assert.Equal(strCSV + " was written.", Message(frm, () => MenuItem(frm, 0)));
+    Assert.Equal("STA", tDialog.Result);
     string[] strLines = File.ReadAllLines(strCSV);
     Assert.Equal("Time modified,Module name,Original name,Company,Version,Size (bytes),SHA-256", strLines[0]);
     Assert.Equal(Rows(frm).Select(r => string.Join(",", r).Replace("Co,py", "Co_py")).OrderBy(l => l), strLines.Skip(1).OrderBy(l => l));
