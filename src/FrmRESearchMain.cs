@@ -241,11 +241,11 @@ public class FrmRESearchMain : Form
             // Release
             ClsRESearchMain.blUIIsReady = true;
 
-            DateTime dtm90daysago = DateTime.Now.AddDays(-180);
-            dateTimePicker1.MinDate = dtm90daysago;
+            DateTime dtm180daysago = DateTime.Now.AddDays(-180);
+            dateTimePicker1.MinDate = dtm180daysago;
             dateTimePicker1.MaxDate = DateTime.Today;
             dateTimePicker1.Value = DateTime.Today;
-            dateTimePicker2.MinDate = dtm90daysago;
+            dateTimePicker2.MinDate = dtm180daysago;
             dateTimePicker2.MaxDate = DateTime.Today;
             dateTimePicker2.Value = DateTime.Today;
             ClsRESearchMain.dtmStartingDate = dateTimePicker1.Value;
