@@ -967,13 +967,13 @@ public class FrmRESearchMain : Form
                   string poppedString = SearchDetails.Pop();
                   if (ctSearchForIntFils.IsCancellationRequested is false)
                   {
-                    string[] poppedFiles;
+                    string[] poppedSubfolders;
                     try
                     {
                       Invoke(new MethodInvoker(delegate { textBox2.Text = "Searching folder → " + poppedString; }));
                       //
                       // Get list of popped subfolders.
-                      poppedFiles = Directory.GetDirectories(poppedString);
+                      poppedSubfolders = Directory.GetDirectories(poppedString);
                     }
                     catch (UnauthorizedAccessException)
                     {
@@ -1234,7 +1234,7 @@ public class FrmRESearchMain : Form
                       //
                       // 'Push' (store) all sub-directories found in the popped string onto the
                       // 'Stack' collection for further processing.
-                      foreach (string subSearchDetails in poppedFiles)
+                      foreach (string subSearchDetails in poppedSubfolders)
                       {
                         SearchDetails.Push(subSearchDetails);
                       }
