@@ -671,8 +671,7 @@ public class FrmRESearchMain : Form
       }
       else
       {
-        DateTime dtmEndingDt = Convert.ToDateTime(ClsRESearchMain.dtmEndingDate);
-        TimeSpan tsDateTimeDif = dtmEndingDt.Subtract(Convert.ToDateTime(ClsRESearchMain.dtmStartingDate));
+        TimeSpan tsDateTimeDif = ClsRESearchMain.dtmEndingDate.Value.Subtract(ClsRESearchMain.dtmStartingDate.Value);
         if (tsDateTimeDif.TotalHours < 0)
         {
           Invoke(new MethodInvoker(delegate { _ = MessageBox.Show(ActiveForm, "The 'start' date selected can not be later than the 'end' date selected.", "RESearch", MessageBoxButtons.OK, MessageBoxIcon.Error); }));
